@@ -74,8 +74,7 @@ public class menuselecttype : MonoBehaviour {
 
 	public void CancelExitMenu()
 	{
-		// Hides the object this component is on, not ExitMenuGame1.
-		this.gameObject.SetActive(false);
+		ExitMenuGame1.SetActive(false);
 	}
 
 	public void ExitGame()

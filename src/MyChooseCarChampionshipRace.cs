@@ -442,6 +442,7 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 		carSelected = 1;
 		teamSelectedByPlayer = 0;
 		PlayerPrefs.SetInt("selectedteam" , 0);
+		UpdateCarListForSelectedTeam();
 		ScrollCar.SetActive(true);
         TeamScroll1.SetActive(true);
 		menuone = 2;
@@ -456,6 +457,7 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 		carSelected = 2;
 		teamSelectedByPlayer = 1;
 		PlayerPrefs.SetInt("selectedteam" , 1);
+		UpdateCarListForSelectedTeam();
 		ScrollCar.SetActive(true);
         TeamScroll2.SetActive(true);
 		menuone = 2;
@@ -470,6 +472,7 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 		carSelected = 0;
 		teamSelectedByPlayer = 2;
 		PlayerPrefs.SetInt("selectedteam" , 2);
+		UpdateCarListForSelectedTeam();
 		ScrollCar.SetActive(true);
         TeamScroll3.SetActive(true);
 		menuone = 2;
@@ -484,6 +487,7 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 		carSelected = 5;
 		teamSelectedByPlayer = 3;
 		PlayerPrefs.SetInt("selectedteam" , 3);
+		UpdateCarListForSelectedTeam();
 		ScrollCar.SetActive(true);
 		TeamScroll4.SetActive(true);
 		menuone = 2;
