@@ -6,7 +6,6 @@ public class InRaceTests : GameTest
 	[Fact]
 	public void WrongWayLabelFollowsTheCurrentCar()
 	{
-		Levels.Open("track1");
 		var label = new GameObject("WrongWay").AddComponent<UILabel>();
 		label.gameObject.AddComponent<messages>();
 		Engine.Frame();
