@@ -25,6 +25,8 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 	public GameObject TeamScroll4;
 
 	private int carSelected = 1;
+	// The preview's place in tempCars, which the arrows step through.
+	private int previewIndex;
 	public GUISkin myGuiSkin;
 
 
@@ -448,6 +450,7 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 		menuone = 2;
         menuSelection = 1;
         champSystem.championshipTeams[teamSelectedByPlayer].isPlayerAssignedToTeam = true;
+        champSystem.playerSelectedTeam = teamSelectedByPlayer;
 		ScrollCar.SetActive(true);
 		TeamMenu.SetActive(false);
     }
@@ -463,6 +466,7 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 		menuone = 2;
         menuSelection = 1;
         champSystem.championshipTeams[teamSelectedByPlayer].isPlayerAssignedToTeam = true;
+        champSystem.playerSelectedTeam = teamSelectedByPlayer;
 		ScrollCar.SetActive(true);
 		TeamMenu.SetActive(false);
     }
@@ -478,6 +482,7 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 		menuone = 2;
         menuSelection = 1;
         champSystem.championshipTeams[teamSelectedByPlayer].isPlayerAssignedToTeam = true;
+        champSystem.playerSelectedTeam = teamSelectedByPlayer;
 		ScrollCar.SetActive(true);
 		TeamMenu.SetActive(false);
 	}
@@ -493,6 +498,7 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 		menuone = 2;
 		menuSelection = 1;
 		champSystem.championshipTeams[teamSelectedByPlayer].isPlayerAssignedToTeam = true;
+		champSystem.playerSelectedTeam = teamSelectedByPlayer;
 		ScrollCar.SetActive(true);
 		TeamMenu.SetActive(false);
 	}
@@ -633,29 +639,29 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
     {
         // Wraps from 0 to the last index; for example, 7 cars go from 0 to 6. tempCars must not be
         // empty.
-        if (carSelected > 0)
+        if (previewIndex > 0)
         {
-            carSelected--;
+            previewIndex--;
         }
         else
         {
-            carSelected = tempCars.Length - 1;
+            previewIndex = tempCars.Length - 1;
         }
-        carSelection(carSelected, this.transform.localRotation);
+        carSelection(previewIndex, this.transform.localRotation);
     }
 
     public void ButtonRight()
     {
         // Wraps from the last index back to 0.
-        if (carSelected < tempCars.Length - 1)
+        if (previewIndex < tempCars.Length - 1)
         {
-            carSelected++;
+            previewIndex++;
         }
         else
         {
-            carSelected = 0;
+            previewIndex = 0;
         }
-        carSelection(carSelected, this.transform.localRotation);
+        carSelection(previewIndex, this.transform.localRotation);
     }
 
     public void CambiarDamageYes()

@@ -30,6 +30,7 @@ public class ChooserTests : GameTest
 		Assert.False(chooser.TeamMenu.activeSelf);
 		Assert.True(chooser.TeamScroll3.activeInHierarchy);
 		Assert.True(Find<ChampionShipSystem>().championshipTeams[2].isPlayerAssignedToTeam);
+		Assert.Equal(2, Find<ChampionShipSystem>().playerSelectedTeam);
 		Engine.Frame();
 		Assert.Equal(UIButtonColor.State.Pressed, State("Car0"));
 		chooser.ButtonRight();
@@ -60,6 +61,7 @@ public class ChooserTests : GameTest
 		Assert.False(chooser.TeamMenu.activeSelf);
 		Assert.True(((GameObject)typeof(MyChooseCarChampionshipRace).GetField("TeamScroll" + window).GetValue(chooser)).activeInHierarchy);
 		Assert.True(Find<ChampionShipSystem>().championshipTeams[window - 1].isPlayerAssignedToTeam);
+		Assert.Equal(window - 1, Find<ChampionShipSystem>().playerSelectedTeam);
 		Engine.Frame();
 		Assert.Equal(UIButtonColor.State.Pressed, State("Car" + car));
 	}
@@ -81,6 +83,8 @@ public class ChooserTests : GameTest
 	{
 		var chooser = Open();
 		chooser.MyTeamSelectionWindow3();
+		// A chosen car's number is no place in the team's list.
+		chooser.MyCarSelected6();
 		chooser.ButtonLeft();
 		var preview = Find<IRDSCarControllInput>();
 		Assert.Equal("07BMWX3(Clone)", preview.gameObject.name);
