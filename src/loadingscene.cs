@@ -58,10 +58,10 @@ public class loadingscene : MonoBehaviour {
 			{
 				if(!DataDontDestroy.tutorial)
 				{
-					GameObject myEvelLoad = DataDontDestroy.LeveltoKeep;
-					if(myEvelLoad)
+					GameObject myLevelLoad = DataDontDestroy.LeveltoKeep;
+					if(myLevelLoad)
 					{
-						myEvelLoad.SetActive(true);
+						myLevelLoad.SetActive(true);
 					}
 					Application.LoadLevel("track" + DataDontDestroy.tracktoload);
 				}
