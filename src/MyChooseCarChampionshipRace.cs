@@ -31,13 +31,13 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 
 
 	int championshipIndex;
-	private bool carChoosen;
+	private bool carChosen;
 	private IRDSCarControllInput currentCarInputs;
 
     private ChampionShipSystem champSystem;
     private Object[] tempCars;
 	GameObject tempObj;
-	private IRDSLevelLoadVariables loadedStettings;
+	private IRDSLevelLoadVariables loadedSettings;
 	private int typeOfRaceSelected;
 	private int menuSelection;
 	private int teamSelectedByPlayer;
@@ -56,8 +56,8 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
         DataDontDestroy.LeveltoKeep = MyLevelLoad;
 
 		// An IRDSLevelLoadVariables must exist in the scene, or the next line throws.
-		loadedStettings = FindObjectOfType(typeof(IRDSLevelLoadVariables)) as IRDSLevelLoadVariables;
-		loadedStettings.playerName = "Player";
+		loadedSettings = FindObjectOfType(typeof(IRDSLevelLoadVariables)) as IRDSLevelLoadVariables;
+		loadedSettings.playerName = "Player";
 		MyRaceModeWindowChampionship();
 	}
 	
@@ -70,17 +70,17 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
         Resources.UnloadUnusedAssets();
 		if(champSystem != null)
 		{//if champsystem instantiated, then restore the original values from the championship system. See Load settings too:
-		  loadedStettings.preloadedCarsPath =  new System.Collections.Generic.List<IRDSLevelLoadVariables.IRDSCarsPaths>(champSystem.defaultCarsPath);//restore from champ system class
+		  loadedSettings.preloadedCarsPath =  new System.Collections.Generic.List<IRDSLevelLoadVariables.IRDSCarsPaths>(champSystem.defaultCarsPath);//restore from champ system class
 		
-		  loadedStettings.carsFolders = champSystem.originalCarFolders.Clone() as string[];//restore from champ system class
-		  loadedStettings.CarsForRace = champSystem.originalCars.Clone() as GameObject[];//restore from champ system class
+		  loadedSettings.carsFolders = champSystem.originalCarFolders.Clone() as string[];//restore from champ system class
+		  loadedSettings.CarsForRace = champSystem.originalCars.Clone() as GameObject[];//restore from champ system class
 		}
 
         tempCars = Resources.LoadAll("Cars", typeof(GameObject));
 
-		if(loadedStettings.carsFolders.Length != 0)
+		if(loadedSettings.carsFolders.Length != 0)
 		{
-			foreach(string foldercount in loadedStettings.carsFolders)
+			foreach(string foldercount in loadedSettings.carsFolders)
 			{
 				Object[] thisFolderCars = Resources.LoadAll(foldercount, typeof(GameObject));
 
@@ -91,11 +91,11 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
                 System.Array.Copy(thisFolderCars, 0, tempCars, arrayLength, thisFolderCars.Length);
 			}
 		}
-		for(int count = 0; count < loadedStettings.preloadedCarsPath.Count; count++)
+		for(int count = 0; count < loadedSettings.preloadedCarsPath.Count; count++)
 		{
-			if (loadedStettings.preloadedCarsPath[count].enabledForPlayers)
+			if (loadedSettings.preloadedCarsPath[count].enabledForPlayers)
 			{
-				Object[] thisFolderCars = Resources.LoadAll(loadedStettings.preloadedCarsPath[count].folderName, typeof(GameObject));
+				Object[] thisFolderCars = Resources.LoadAll(loadedSettings.preloadedCarsPath[count].folderName, typeof(GameObject));
                 int arrayLength = tempCars.Length;
                 System.Array.Resize(ref tempCars, tempCars.Length + thisFolderCars.Length);
                 System.Array.Copy(thisFolderCars, 0, tempCars, arrayLength, thisFolderCars.Length);
@@ -103,7 +103,7 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 
 		}
 
-		foreach(GameObject cartoadd in loadedStettings.CarsForRace)
+		foreach(GameObject cartoadd in loadedSettings.CarsForRace)
 		{
 			if(true)
 			{
@@ -240,7 +240,7 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 		case 0:
 			break;
 		case 1:
-			if (!carChoosen)
+			if (!carChosen)
 			{
 				
 			}
@@ -262,7 +262,7 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 	
 	void LoadLevel()
 	{
-		Application.LoadLevel(loadedStettings.trackToRace);
+		Application.LoadLevel(loadedSettings.trackToRace);
 	}
 
 	/// <summary>
@@ -323,8 +323,8 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
         
 		Debug.Log("car selected: " + carSelected);
 		championshipIndex = 0;
-		loadedStettings.playerName = "Player";
-		loadedStettings.numberOfAiCars = 6;
+		loadedSettings.playerName = "Player";
+		loadedSettings.numberOfAiCars = 6;
 		ChampionshipSettings.SetActive(false);
         resetmenubutton.SetActive(false);
         devolverse.SetActive(false);
@@ -335,53 +335,53 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 		switch(carSelected)
 		{
 		case 0:
-			loadedStettings.selectedCar = "01Chevy";
+			loadedSettings.selectedCar = "01Chevy";
 			break;
 		case 1:
-			loadedStettings.selectedCar = "02Ford";
+			loadedSettings.selectedCar = "02Ford";
 			break;
 		case 2:
-			loadedStettings.selectedCar = "03Evoque";
+			loadedSettings.selectedCar = "03Evoque";
 
 			break;
 		case 3:
-			loadedStettings.selectedCar = "04RangeRover";
+			loadedSettings.selectedCar = "04RangeRover";
 
 			break;
 		case 4:
-			loadedStettings.selectedCar = "05RedPickup";
+			loadedSettings.selectedCar = "05RedPickup";
 			break;
 		case 5:
-			loadedStettings.selectedCar = "06Buick";
+			loadedSettings.selectedCar = "06Buick";
 			break;
 		
 		case 6:
-			loadedStettings.selectedCar = "07BMWX3";
+			loadedSettings.selectedCar = "07BMWX3";
 			break;
 		case 7:
-			loadedStettings.selectedCar = "08Mitsubishi";
+			loadedSettings.selectedCar = "08Mitsubishi";
 			
 			break;
 		case 8:
-			loadedStettings.selectedCar = "09Mercedez";
+			loadedSettings.selectedCar = "09Mercedez";
 			
 			break;
 		case 9:
-			loadedStettings.selectedCar = "10Hummer";
+			loadedSettings.selectedCar = "10Hummer";
 			
 			break;
 		case 10:
-			loadedStettings.selectedCar = "11Tundra";
+			loadedSettings.selectedCar = "11Tundra";
 			break;
 		}
 
 
 
-		Debug.Log("selectedcar:" + loadedStettings.selectedCar);
+		Debug.Log("selectedcar:" + loadedSettings.selectedCar);
 
 		// The track must be set before ApplyChampionShipToLevelLoad copies the data.
 		champSystem.championShipData[championshipIndex].currentTrack = DataDontDestroy.Championshipcounter;
-		champSystem.ApplyChampionShipToLevelLoad(loadedStettings, champSystem.championShipData[championshipIndex]);
+		champSystem.ApplyChampionShipToLevelLoad(loadedSettings, champSystem.championShipData[championshipIndex]);
         Debug.Log("CC" + DataDontDestroy.Championshipcounter);
         if (DataDontDestroy.Championshipcounter <= 8)
         {
@@ -410,7 +410,7 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 	/// </summary>
 	public void MyContinueChampionship()
 	{
-        carChoosen = true;
+        carChosen = true;
         menuSelection = 2;
 		menuone = 3;
 		ScrollCar.SetActive(false);
@@ -667,13 +667,13 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
     public void CambiarDamageYes()
     {
         // disableDamage and danno are kept in step: damage on gives danno 1, off gives 0.
-        loadedStettings.disableDamage = false;
+        loadedSettings.disableDamage = false;
         DataDontDestroy.danno = 1;
     }
 
     public void CambiarDamageNo()
     {
-        loadedStettings.disableDamage = true;
+        loadedSettings.disableDamage = true;
         DataDontDestroy.danno = 0;
 
     }
