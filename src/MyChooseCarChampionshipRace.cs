@@ -80,9 +80,9 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 
 		if(loadedSettings.carsFolders.Length != 0)
 		{
-			foreach(string foldercount in loadedSettings.carsFolders)
+			foreach(string folderName in loadedSettings.carsFolders)
 			{
-				Object[] thisFolderCars = Resources.LoadAll(foldercount, typeof(GameObject));
+				Object[] thisFolderCars = Resources.LoadAll(folderName, typeof(GameObject));
 
                 int arrayLength = tempCars.Length;
                 // Appends after the existing entries. For example, 4 cars plus 3 more gives 7,
@@ -138,11 +138,11 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 		{
 			if(myTeamCars.enabledForPlayers)
 			{
-				foreach(string paths in myTeamCars.preloadedCarsPath)
+				foreach(string path in myTeamCars.preloadedCarsPath)
 				{
                     // Resources.Load expects forward slashes. A path that fails to load still
                     // appends a null entry.
-                    Object myTempCarsForTeam = Resources.Load(paths.Replace("\\", "/"), typeof(GameObject));
+                    Object myTempCarsForTeam = Resources.Load(path.Replace("\\", "/"), typeof(GameObject));
                     System.Array.Resize(ref tempCars, tempCars.Length + 1);
                     tempCars[tempCars.Length - 1] = myTempCarsForTeam;
 				}
@@ -163,15 +163,15 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 
 	void Update()
 	{
-        // On a new championship, menuone 1 highlights the team button and 2 the car button; 3
+        // On a new championship, menuToMark 1 highlights the team button and 2 the car button; 3
         // highlights nothing. A resumed championship always highlights the car.
         if (PlayerPrefs.GetInt("onchampionship") == 0)
         {
-            if (menuone == 1)
+            if (menuToMark == 1)
             {
                 MarkTeam();
             }
-            else if (menuone == 2)
+            else if (menuToMark == 2)
             {
                 MarkCar();
             }
@@ -405,14 +405,14 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 	}
 
 	/// <summary>
-	/// menuone 3 stops the highlighting in Update on a new championship. Objects tagged PointsLabel
+	/// menuToMark 3 stops the highlighting in Update on a new championship. Objects tagged PointsLabel
 	/// and NextTrackLabel, each with a UILabel, must be active.
 	/// </summary>
 	public void MyContinueChampionship()
 	{
         carChosen = true;
         menuSelection = 2;
-		menuone = 3;
+		menuToMark = 3;
 		ScrollCar.SetActive(false);
 		ChampionshipSettings.SetActive(true);
 		UILabel lbl1 = GameObject.FindGameObjectWithTag("PointsLabel").GetComponent<UILabel>();
@@ -447,7 +447,7 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 		UpdateCarListForSelectedTeam();
 		ScrollCar.SetActive(true);
         TeamScroll1.SetActive(true);
-		menuone = 2;
+		menuToMark = 2;
         menuSelection = 1;
         champSystem.championshipTeams[teamSelectedByPlayer].isPlayerAssignedToTeam = true;
         champSystem.playerSelectedTeam = teamSelectedByPlayer;
@@ -463,7 +463,7 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 		UpdateCarListForSelectedTeam();
 		ScrollCar.SetActive(true);
         TeamScroll2.SetActive(true);
-		menuone = 2;
+		menuToMark = 2;
         menuSelection = 1;
         champSystem.championshipTeams[teamSelectedByPlayer].isPlayerAssignedToTeam = true;
         champSystem.playerSelectedTeam = teamSelectedByPlayer;
@@ -479,7 +479,7 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 		UpdateCarListForSelectedTeam();
 		ScrollCar.SetActive(true);
         TeamScroll3.SetActive(true);
-		menuone = 2;
+		menuToMark = 2;
         menuSelection = 1;
         champSystem.championshipTeams[teamSelectedByPlayer].isPlayerAssignedToTeam = true;
         champSystem.playerSelectedTeam = teamSelectedByPlayer;
@@ -495,7 +495,7 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 		UpdateCarListForSelectedTeam();
 		ScrollCar.SetActive(true);
 		TeamScroll4.SetActive(true);
-		menuone = 2;
+		menuToMark = 2;
 		menuSelection = 1;
 		champSystem.championshipTeams[teamSelectedByPlayer].isPlayerAssignedToTeam = true;
 		champSystem.playerSelectedTeam = teamSelectedByPlayer;
@@ -681,7 +681,7 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
     /// <summary>
     /// 1 highlights the team, 2 the car, 3 nothing; see Update.
     /// </summary>
-    private int menuone = 1;
+    private int menuToMark = 1;
     /// <summary>
     /// Presses the button tagged "Car" plus carSelected and keeps it in Btemp so the next selection
     /// can release it. If no active object has the tag, Btemp keeps its previous button.
