@@ -37,10 +37,8 @@ public class menuselecttype : MonoBehaviour {
 		if(PlayerPrefs.GetInt("onchampionship") == 1)
 		      {
 		
-		        int myint = 1;
 		        // GetInt returns 0 when the key was never saved.
-		        myint = PlayerPrefs.GetInt("currenttrack");
-		        DataDontDestroy.Championshipcounter = myint;
+		        DataDontDestroy.Championshipcounter = PlayerPrefs.GetInt("currenttrack");
 		        DataDontDestroy.playerpoints = PlayerPrefs.GetInt("playerpoints");
 		        DataDontDestroy.teampoints = PlayerPrefs.GetInt("teampoints");
 		      }

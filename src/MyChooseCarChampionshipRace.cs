@@ -105,11 +105,8 @@ public class MyChooseCarChampionshipRace : MonoBehaviour
 
 		foreach(GameObject cartoadd in loadedSettings.CarsForRace)
 		{
-			if(true)
-			{
-                System.Array.Resize(ref tempCars, tempCars.Length + 1);
-                tempCars[tempCars.Length - 1] = cartoadd;
-			}
+            System.Array.Resize(ref tempCars, tempCars.Length + 1);
+            tempCars[tempCars.Length - 1] = cartoadd;
 		}
 
 
